@@ -1,0 +1,24 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class AirDisplaySavedOne : MonoBehaviour {
+//variables
+    private int airHyouji;
+
+	void Start () {
+                airHyouji = PlayerPrefs.GetInt ("AirRaceAirHyouji");
+        if (airHyouji == 1)
+        {
+            gameObject.renderer.enabled = true;
+        }
+        else
+        {
+            gameObject.renderer.enabled = false;
+        }
+	}
+
+	void Update () {
+
+	}
+}

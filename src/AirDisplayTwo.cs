@@ -1,0 +1,23 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class AirDisplayTwo : MonoBehaviour {
+//variables
+
+	void Start () {
+
+	}
+
+	void Update () {
+
+        if (MenuController.airHyouji == 2)
+        {
+            gameObject.renderer.enabled = true;
+        }
+        else
+        {
+            gameObject.renderer.enabled = false;
+        }
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SEpush : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void SeON()
+	{
+		base.audio.Play();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class propera2 : MonoBehaviour {
+//variables
+
+	void Start () {
+
+	}
+
+	void Update () {
+
+        if (GameController.gameMode != 3)
+        {
+            transform.Rotate(0, 0, 1000 * Time.deltaTime);
+        }
+
+	}
+}

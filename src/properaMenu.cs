@@ -1,0 +1,15 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class properaMenu : MonoBehaviour {
+//variables
+
+	void Start () {
+
+	}
+
+	void Update () {
+            transform.Rotate(0, 1000 * Time.deltaTime, 0);
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class properaMenu2 : MonoBehaviour {
+//variables
+
+	void Start () {
+
+	}
+
+	void Update () {
+            transform.Rotate(0, 0, 1000 * Time.deltaTime);
+	}
+}

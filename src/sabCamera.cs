@@ -1,0 +1,15 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class sabCamera : MonoBehaviour {
+//variables
+    private GameObject airPlaneObj;
+	void Start () {
+        airPlaneObj = GameObject.Find("airplane");
+	}
+
+	void Update () {
+        transform.RotateAround(airPlaneObj.transform.position, new Vector3(0,1,0), 60 * Time.deltaTime);
+	}
+}
