@@ -127,10 +127,11 @@ public class Program
 	{
 		List<GameObject> solid = GameObject.scene.Where(o => o.collider != null && o.collider.enabled).ToList();
 		HashSet<(GameObject, GameObject)> now = new HashSet<(GameObject, GameObject)>();
-		foreach (GameObject a in solid)
+		for (int i = 0; i < solid.Count; i++)
 		{
-			foreach (GameObject b in solid.Skip(solid.IndexOf(a) + 1))
+			for (int j = i + 1; j < solid.Count; j++)
 			{
+				GameObject a = solid[i], b = solid[j];
 				System.Numerics.Vector3 d = a.transform.position - b.transform.position;
 				if (d.Length() < a.collider.radius + b.collider.radius && now.Add((a, b)) && !touching.Contains((a, b)))
 				{
