@@ -12,6 +12,7 @@ public class Program
 	static string level;
 	static float time;
 	static HashSet<(GameObject, GameObject)> touching = new HashSet<(GameObject, GameObject)>();
+	const string usage = "commands: wait S, key NAME S, touch X Y S, click X Y\n";
 
 	public static void Main(string[] args)
 	{
@@ -20,7 +21,16 @@ public class Program
 		Load(args.FirstOrDefault(a => a != "android") ?? "Title");
 		for (string line; (line = Console.ReadLine()) != null; )
 		{
-			Console.Write(Do(line));
+			try
+			{
+				Console.Write(Do(line));
+			}
+			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+			{
+				Input.key = "";
+				Input.touches.Clear();
+				Console.Write(usage);
+			}
 		}
 	}
 
@@ -48,7 +58,7 @@ public class Program
 				GUI.click = new Vector2(-1, -1);
 				break;
 			default:
-				return "commands: wait S, key NAME S, touch X Y S, click X Y\n";
+				return usage;
 		}
 		StringBuilder r = new StringBuilder(string.Format("{0} at {1:F2} s\n", level, time));
 		foreach (string d in GUI.drawn)
