@@ -14,10 +14,6 @@ public class SEpush : MonoBehaviour
 
 	public virtual void SeON()
 	{
-		base.audio.Play();
-	}
-
-	public virtual void Main()
-	{
+		audio.Play();
 	}
 }
