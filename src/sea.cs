@@ -15,13 +15,9 @@ public class sea : MonoBehaviour {
         timer += Time.deltaTime;
         if (timer > 1)
         {
-            float wx = airplaneObj.transform.position.x;
             Vector3 position = transform.position;
-            position.x = wx;
-            transform.position = position;
-            float wz = airplaneObj.transform.position.z;
-            position = transform.position;
-            position.z = wz;
+            position.x = airplaneObj.transform.position.x;
+            position.z = airplaneObj.transform.position.z;
             transform.position = position;
             timer = 0;
         }
