@@ -15,23 +15,23 @@ public class mainCamera : MonoBehaviour {
 
 	void Start () {
         CameraType = PlayerPrefs.GetInt("AirRaceCameraType");
-    if (CameraType == 0 || CameraType == null)
+    if (CameraType == 0)
     {
         CameraType = 1;
     }
         if (CameraType == 1)
         {
         
-            V = "      A";
+            cameraButtonText = "      A";
         }
         else if (CameraType == 2)
         {
-            V = "      B";
+            cameraButtonText = "      B";
         }
         sw = Screen.width;
         sh = Screen.height;
-        float q = sw / 850.0f;
-        labelStyle1.fontSize = (int)(22 * q);
+        float scale = sw / 850.0f;
+        labelStyle1.fontSize = (int)(22 * scale);
         airplaneObj = GameObject.Find("airplane");
         cameraPointObj = GameObject.Find("cameraPoint");
 	}
@@ -88,21 +88,21 @@ public class mainCamera : MonoBehaviour {
         transform.position = position;
     }
 
-    private string V = "      A";
+    private string cameraButtonText = "      A";
     void OnGUI()
     {
         //カメラ切り替えボタン
-        if (GUI.Button(new Rect(sw * 181.5f / 200, sh * 20.5f / 100, sw / 11, sh * 1 / 11), V, labelStyle1))
+        if (GUI.Button(new Rect(sw * 181.5f / 200, sh * 20.5f / 100, sw / 11, sh * 1 / 11), cameraButtonText, labelStyle1))
         {
             if (CameraType == 1)
             {
                 CameraType = 2;
-                V = "      B";
+                cameraButtonText = "      B";
             }
             else if (CameraType == 2)
             {
                 CameraType = 1;
-                V = "      A";
+                cameraButtonText = "      A";
             }
             GameObject.Find("SEpush").SendMessage("SeON");
             //お気に入りでカメラを保存しておく
