@@ -15,8 +15,8 @@ public class GameController : MonoBehaviour {
         gameMode = 2;
         sw = Screen.width;
         sh = Screen.height;
-        float q = sw / 850.0f;
-        labelStyle1.fontSize = (int)(40 * q);
+        float scale = sw / 850.0f;
+        labelStyle1.fontSize = (int)(40 * scale);
 	}
 
     void MinusPole()

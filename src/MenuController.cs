@@ -14,8 +14,8 @@ public class MenuController : MonoBehaviour {
         airHyouji = PlayerPrefs.GetInt("AirRaceAirHyouji");
         sw = Screen.width;
         sh = Screen.height;
-        float q = sw / 850.0f;
-        labelStyle1.fontSize = (int)(40 * q);
+        float scale = sw / 850.0f;
+        labelStyle1.fontSize = (int)(40 * scale);
 	}
 
     void OnGUI()
