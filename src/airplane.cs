@@ -28,7 +28,7 @@ public class airplane : MonoBehaviour {
         if (GameController.gameMode == 1)
         {
             //キー操作と、軸ひねる動き
-            if ((SystemInfo.operatingSystem).Contains("Android"))
+            if (SystemInfo.operatingSystem.Contains("Android"))
             {          
                if (Input.touchCount > 0){
             if (Input.GetTouch(0).position.x < ScreenWidth/2

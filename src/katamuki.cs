@@ -19,7 +19,7 @@ public class katamuki : MonoBehaviour {
         if (GameController.gameMode == 1)
         {
 
-            if ((SystemInfo.operatingSystem).Contains("Android"))
+            if (SystemInfo.operatingSystem.Contains("Android"))
             {               
                if (Input.touchCount > 0){
             if (Input.GetTouch(0).position.x < ScreenWidth/2
