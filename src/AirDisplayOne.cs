@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class AirDisplayOne : MonoBehaviour {
-//variables
 
 	void Start () {
 

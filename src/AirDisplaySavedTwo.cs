@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class AirDisplaySavedTwo : MonoBehaviour {
-//variables
     private int airHyouji;
 
 	void Start () {

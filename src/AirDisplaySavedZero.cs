@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class AirDisplaySavedZero : MonoBehaviour {
-//variables
     private int airHyouji;
 
 	void Start () {

@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class AirDisplayTwo : MonoBehaviour {
-//variables
 
 	void Start () {
 

@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class AirDisplayZero : MonoBehaviour {
-//variables
 
 	void Start () {
 

@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class Arrow : MonoBehaviour {
-//variables
 
 	void Start () {
 

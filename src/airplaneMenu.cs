@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class airplaneMenu : MonoBehaviour {
-//variables
 
 	void Start () {
 

@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class katamuki : MonoBehaviour {
-//variables
     public int ScreenWidth;
     public int ScreenHeight;
 

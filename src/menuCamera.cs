@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class menuCamera : MonoBehaviour {
-//variables
 	private GameObject airPlaneObj; 
 
 	void Start () {

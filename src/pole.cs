@@ -12,7 +12,6 @@ public class pole : MonoBehaviour {
     private GameObject airplaneObj;
     private GameObject yajiClone;
     private int yajiAru;
-    //variables
 
 	void Start () {
         airplaneObj = GameObject.Find("airplane");

@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class propera : MonoBehaviour {
-//variables
 
 	void Start () {
 

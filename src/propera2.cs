@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class propera2 : MonoBehaviour {
-//variables
 
 	void Start () {
 

@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class properaMenu : MonoBehaviour {
-//variables
 
 	void Start () {
 

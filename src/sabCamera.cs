@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class sabCamera : MonoBehaviour {
-//variables
     private GameObject airPlaneObj;
 	void Start () {
         airPlaneObj = GameObject.Find("airplane");

@@ -3,7 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class sea : MonoBehaviour {
-//variables
     private GameObject airplaneObj;
     private float timer;
 
